@@ -1,0 +1,8 @@
+using Godot;
+
+/// <summary>
+/// No behaviour is defined here.
+/// </summary>
+public class movimientoDragon : Spatial
+{
+}
