@@ -1,6 +1,7 @@
 using Godot;
 using System;
 using System.IO.Ports;
+using System.Globalization;
 
 public class dragon : Spatial
 {
@@ -33,11 +34,11 @@ public override void _Process(float delta)
 // Expects "angle,speed"; a line without a comma leaves index 1 missing and the throw is swallowed
 // below.
 valoresLeidos = mensajeArduino.Split(",", true);
-anguloGrados = float.Parse(valoresLeidos[0]) -1.5f;
+anguloGrados = float.Parse(valoresLeidos[0], CultureInfo.InvariantCulture) -1.5f;
 anguloRadianes = (anguloGrados) * (float)(0.01745329251994329576923690768489);
 // Rotation is set, not added, so the tilt follows the current reading and is also scaled by delta.
 Rotation = new Vector3 (0,0,1) *(anguloGrados*0.005f) * delta;
-velocidad = float.Parse(valoresLeidos[1])*0.05f;
+velocidad = float.Parse(valoresLeidos[1], CultureInfo.InvariantCulture)*0.05f;
 Translation += new Vector3(1,0,0)* velocidad * delta;
 
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using Godot;
@@ -68,8 +69,10 @@ public class ArduinoTests : IDisposable
 		Directory.SetCurrentDirectory(before);
 	}
 
+	// As on a Spanish machine, whose decimals take a comma; the Arduino sends them with a dot.
 	void StartArduino()
 	{
+		CultureInfo.CurrentCulture = new CultureInfo("es-ES");
 		socat = Process.Start(new ProcessStartInfo("socat", "pty,link=COM3,raw,echo=0 -") { WorkingDirectory = folder, RedirectStandardInput = true });
 		Until(() => File.Exists("COM3"), () => { });
 	}
@@ -101,10 +104,10 @@ public class ArduinoTests : IDisposable
 		dragon.Call("_Ready");
 		Send(dragon, "31.5,20");
 		Assert.Equal(0.075f, dragon.Rotation.z, 5);
-		Assert.Equal("(0.5, 0, 0)", dragon.Translation.ToString());
+		Assert.Equal(new Vector3(0.5f, 0, 0), dragon.Translation);
 		Send(dragon, "11.5");
 		Assert.Equal(0.025f, dragon.Rotation.z, 5);
-		Assert.Equal("(0.5, 0, 0)", dragon.Translation.ToString());
+		Assert.Equal(new Vector3(0.5f, 0, 0), dragon.Translation);
 	}
 
 	[Fact]
