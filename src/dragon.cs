@@ -36,8 +36,8 @@ public override void _Process(float delta)
 valoresLeidos = mensajeArduino.Split(",", true);
 anguloGrados = float.Parse(valoresLeidos[0], CultureInfo.InvariantCulture) -1.5f;
 anguloRadianes = (anguloGrados) * (float)(0.01745329251994329576923690768489);
-// Rotation is set, not added, so the tilt follows the current reading and is also scaled by delta.
-Rotation = new Vector3 (0,0,1) *(anguloGrados*0.005f) * delta;
+// Rotation is set, not added, so the tilt follows the current reading.
+Rotation = new Vector3 (0,0,1) *(anguloGrados*0.005f);
 velocidad = float.Parse(valoresLeidos[1], CultureInfo.InvariantCulture)*0.05f;
 Translation += new Vector3(1,0,0)* velocidad * delta;
 

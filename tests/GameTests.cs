@@ -103,10 +103,10 @@ public class ArduinoTests : IDisposable
 		var dragon = new dragon();
 		dragon.Call("_Ready");
 		Send(dragon, "31.5,20");
-		Assert.Equal(0.075f, dragon.Rotation.z, 5);
+		Assert.Equal(0.15f, dragon.Rotation.z, 5);
 		Assert.Equal(new Vector3(0.5f, 0, 0), dragon.Translation);
 		Send(dragon, "11.5");
-		Assert.Equal(0.025f, dragon.Rotation.z, 5);
+		Assert.Equal(0.05f, dragon.Rotation.z, 5);
 		Assert.Equal(new Vector3(0.5f, 0, 0), dragon.Translation);
 	}
 
