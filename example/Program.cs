@@ -1,6 +1,7 @@
 // The start: plays the engine's part for the scripts in src/. Each line of standard input names a class and
 // the call the engine would make on it, e.g. "mundo _Process 0.5"; the dragon is the body that enters an area.
 using System;
+using System.Globalization;
 using System.Linq;
 using Godot;
 
@@ -14,7 +15,7 @@ while ((line = Console.ReadLine()) != null)
 	if (words.Length < 2) continue;
 	try
 	{
-		var arguments = words[1] == "OnEnter" ? new object[] { nodes["dragon"] } : words.Skip(2).Select(a => (object)float.Parse(a)).ToArray();
+		var arguments = words[1] == "OnEnter" ? new object[] { nodes["dragon"] } : words.Skip(2).Select(a => (object)float.Parse(a, CultureInfo.InvariantCulture)).ToArray();
 		nodes[words[0]].Call(words[1], arguments);
 	}
 	catch (Exception e)
