@@ -8,9 +8,8 @@ public class mundo : Spatial
 	}
 	public override void _Process(float delta)
 	{
-		Transform T = this.Transform;
 		// Moves along its own z axis; the negative speed gives -2 units per second.
-		Translate(T.basis.z *  velocidad * delta);
+		Translate(Transform.basis.z * velocidad * delta);
 	}
 	
 }
