@@ -35,7 +35,7 @@ public override void _Process(float delta)
 // below.
 valoresLeidos = mensajeArduino.Split(",", true);
 anguloGrados = float.Parse(valoresLeidos[0], CultureInfo.InvariantCulture) -1.5f;
-anguloRadianes = (anguloGrados) * (float)(0.01745329251994329576923690768489);
+anguloRadianes = anguloGrados * 0.01745329251994329576923690768489f;
 // Rotation is set, not added, so the tilt follows the current reading.
 Rotation = new Vector3 (0,0,1) *(anguloGrados*0.005f);
 velocidad = float.Parse(valoresLeidos[1], CultureInfo.InvariantCulture)*0.05f;

@@ -29,7 +29,7 @@ public override void _Process(float delta)
   string mensajeArduino = mipuerto.ReadLine();
 valoresLeidos = mensajeArduino.Split(",", true);
 anguloGrados = float.Parse(valoresLeidos[0], CultureInfo.InvariantCulture) -1.5f;
-anguloRadianes = (anguloGrados) * (float)(0.01745329251994329576923690768489);
+anguloRadianes = anguloGrados * 0.01745329251994329576923690768489f;
 // RotateZ adds to the current turn each frame, so a steady tilt keeps spinning the node.
 RotateZ(anguloRadianes*0.25f * delta);
 GD.Print("Ángulo "+ valoresLeidos[0]);
